@@ -67,9 +67,10 @@ public class RotateBus : MonoBehaviour
         // blue to yellow.
         if (yellowbus.activeSelf == true)
         {
-            // "Car_1" is never written here, so this reads 0 unless something else sets it.
-            if(PlayerPrefs.GetInt("Car_1") == 0)
+            if(PlayerPrefs.GetInt("Car_2") == 0)
             {
+                selectBtn.enabled = false;
+                LockBtn.SetActive(true);
                 redbus.SetActive(true);
                 img1.SetActive(true);
                 img2.SetActive(false);
@@ -79,6 +80,8 @@ public class RotateBus : MonoBehaviour
             }
             else
             {
+                selectBtn.enabled = true;
+                LockBtn.SetActive(false);
                 redbus.SetActive(true);
                 img1.SetActive(false);
                 img2.SetActive(false);
@@ -89,8 +92,7 @@ public class RotateBus : MonoBehaviour
         }
         else if (redbus.activeSelf == true)
         {
-            // The lock checked here is Car_2's, while blue is the car being shown.
-            if (PlayerPrefs.GetInt("Car_2") == 0)
+            if (PlayerPrefs.GetInt("Car_3") == 0)
             {
 
                 selectBtn.enabled = false;
@@ -114,27 +116,14 @@ public class RotateBus : MonoBehaviour
         }
         else if(bluebus.activeSelf == true)
         {
-            // The lock checked here is Car_3's, while yellow is the car being shown.
-            if(PlayerPrefs.GetInt("Car_3") == 0)
-            {
-                selectBtn.enabled = false;
-                LockBtn.SetActive(true);
-                yellowbus.SetActive(true);
-                img2.SetActive(false);
-                img1.SetActive(false);
-                bluebus.SetActive(false);
-                redbus.SetActive(false);
-            }
-            else
-            {
-                selectBtn.enabled = true;
-                LockBtn.SetActive(false);
-                yellowbus.SetActive(true);
-                img2.SetActive(false);
-                img1.SetActive(false);
-                bluebus.SetActive(false);
-                redbus.SetActive(false);
-            }
+            // Yellow needs no unlock.
+            selectBtn.enabled = true;
+            LockBtn.SetActive(false);
+            yellowbus.SetActive(true);
+            img2.SetActive(false);
+            img1.SetActive(false);
+            bluebus.SetActive(false);
+            redbus.SetActive(false);
         }
         else
         {
@@ -148,32 +137,19 @@ public class RotateBus : MonoBehaviour
     {
         if (redbus.activeSelf == true)
         {
-            if (PlayerPrefs.GetInt("Car_2") == 0)
-            {
-                selectBtn.enabled = false;
-                LockBtn.SetActive(true);
-                yellowbus.SetActive(true);
-                img2.SetActive(true);
-                img1.SetActive(false);
-                bluebus.SetActive(false);
-                redbus.SetActive(false);
-            }
-            else
-            {
-                selectBtn.enabled = true;
-                LockBtn.SetActive(false);
-                yellowbus.SetActive(true);
-                img2.SetActive(false);
-                img1.SetActive(false);
-                bluebus.SetActive(false);
-                redbus.SetActive(false);
-            }
-            
+            // Yellow needs no unlock.
+            selectBtn.enabled = true;
+            LockBtn.SetActive(false);
+            yellowbus.SetActive(true);
+            img2.SetActive(false);
+            img1.SetActive(false);
+            bluebus.SetActive(false);
+            redbus.SetActive(false);
         }
         else if (bluebus.activeSelf == true)
         {
 
-            if(PlayerPrefs.GetInt("Car_1") == 0)
+            if(PlayerPrefs.GetInt("Car_2") == 0)
             {
                 selectBtn.enabled = false;
                 LockBtn.SetActive(true);
@@ -196,12 +172,26 @@ public class RotateBus : MonoBehaviour
         }
         else if (yellowbus.activeSelf == true)
         {
-            bluebus.SetActive(true);
-            img1.SetActive(false);
-            img2.SetActive(false);
-            redbus.SetActive(false);
-            yellowbus.SetActive(false);
-
+            if (PlayerPrefs.GetInt("Car_3") == 0)
+            {
+                selectBtn.enabled = false;
+                LockBtn.SetActive(true);
+                bluebus.SetActive(true);
+                img1.SetActive(false);
+                img2.SetActive(true);
+                redbus.SetActive(false);
+                yellowbus.SetActive(false);
+            }
+            else
+            {
+                selectBtn.enabled = true;
+                LockBtn.SetActive(false);
+                bluebus.SetActive(true);
+                img1.SetActive(false);
+                img2.SetActive(false);
+                redbus.SetActive(false);
+                yellowbus.SetActive(false);
+            }
         }
         else
         {

@@ -57,4 +57,32 @@ public class GameTests
         Assert.True(On("home"));
         Assert.False(On("loading"));
     }
+
+    [Fact]
+    public void GarageShowsEachCarWithItsOwnLock()
+    {
+        Menu();
+        foreach (string step in new[] { "Next", "prev" })
+        {
+            for (int i = 0; i < 3; i++)
+            {
+                Host.Tap(step);
+                bool yellow = On("yellowbus");
+                Assert.Equal(yellow, Get<Button>("selectBtn").enabled);
+                Assert.Equal(!yellow, On("LockBtn"));
+                Assert.Equal(On("redbus"), On("img1"));
+                Assert.Equal(On("bluebus"), On("img2"));
+            }
+        }
+        Host.Tap("Next");
+        Host.Tap("Lock");
+        Host.Send("AndroidObj", "AdSuccessCallBack", "1");
+        Host.Tap("Next");
+        Host.Tap("Next");
+        Host.Tap("Next");
+        Assert.True(On("redbus"));
+        Assert.True(Get<Button>("selectBtn").enabled);
+        Assert.False(On("LockBtn"));
+        Assert.False(On("img1"));
+    }
 }
