@@ -283,13 +283,12 @@ public class GameTests
     [Fact]
     public void GearsShowTheirPedals()
     {
+        string[] gears = { "drive", "race", "reverse", "Break", "neutral", "parkgear" };
         Host.Load("gameplay");
         Host.Tap("drived");
-        Assert.Equal(new[] { true, true, false, false, false, false },
-            new[] { "drive", "race", "reverse", "Break", "neutral", "parkgear" }.Select(On));
+        Assert.Equal(new[] { true, true, false, false, false, false }, gears.Select(On));
         Host.Tap("reversed");
-        Assert.Equal(new[] { false, false, true, true, false, false },
-            new[] { "drive", "race", "reverse", "Break", "neutral", "parkgear" }.Select(On));
+        Assert.Equal(new[] { false, false, true, true, false, false }, gears.Select(On));
     }
 
     [Fact]
