@@ -29,11 +29,13 @@ public static class Host
     };
 
     static readonly string[] menuOn = { "loading", "cam2", "yellowbus", "Loading", "Levels", "RotateBus", "UIManager", "aSTART" };
-    static readonly string[] gameplayOff = { "levelcomplete", "levelfail", "Fail", "loading", "crash", "message", "control", "cam2", "park" };
+    static readonly string[] gameplayOff = { "levelcomplete", "levelfail", "Fail", "loading", "crash", "message", "control", "cam2", "park",
+        "redbus", "bluebus" };
 
     public static Dictionary<string, GameObject> objects = new Dictionary<string, GameObject>();
     static List<MonoBehaviour> scripts = new List<MonoBehaviour>();
     static Dictionary<string, Button> buttons = new Dictionary<string, Button>();
+    static bool loaded;
 
     static Host()
     {
@@ -65,6 +67,7 @@ public static class Host
     static void Build(string scene)
     {
         objects = new Dictionary<string, GameObject>();
+        loaded = true;
         scripts = scenes[scene].Select(s => (MonoBehaviour)Part(s.Item1, s.Item2)).ToList();
         foreach (MonoBehaviour script in scripts)
         {
@@ -153,13 +156,15 @@ public static class Host
         return other;
     }
 
-    // What the screen shows: objects on or off, tappable buttons, texts, and the saved values.
+    // What the screen shows: objects on or off and where they stand, tappable buttons, texts, and the saved values.
     static Dictionary<string, string> Screen()
     {
         Dictionary<string, string> shown = new Dictionary<string, string>();
         foreach (GameObject o in objects.Values.Where(o => o != null))
         {
             shown[o.name] = o.activeSelf ? "on" : "off";
+            shown[o.name + " position"] = Place(o.transform.position);
+            shown[o.name + " rotation"] = Place(o.transform.eulerAngles);
             Text text = o.GetComponent<Text>();
             if (text != null)
             {
@@ -177,13 +182,20 @@ public static class Host
         return shown;
     }
 
-    // Prints what changed on the screen; a new scene shows what is on in it.
+    static string Place(Vector3 v)
+    {
+        return string.Format(CultureInfo.InvariantCulture, "({0}, {1}, {2})", v.x, v.y, v.z);
+    }
+
+    // Prints what changed on the screen; a scene just loaded prints whole: what is on and not at zero.
     static Dictionary<string, string> Show(Dictionary<string, string> before)
     {
         Dictionary<string, string> after = Screen();
+        before = loaded ? new Dictionary<string, string>() : before;
+        loaded = false;
         foreach (KeyValuePair<string, string> now in after.OrderBy(k => k.Key, StringComparer.Ordinal))
         {
-            if (before.GetValueOrDefault(now.Key, "off") != now.Value)
+            if (before.GetValueOrDefault(now.Key, now.Key.EndsWith("position") || now.Key.EndsWith("rotation") ? "(0, 0, 0)" : "off") != now.Value)
             {
                 Console.WriteLine("  " + now.Key + ": " + now.Value);
             }
@@ -207,7 +219,7 @@ public static class Host
                 {
                     case "tap": Tap(w[1]); break;
                     case "wait": Engine.RunFrames(float.Parse(w[1], CultureInfo.InvariantCulture)); break;
-                    case "send": Send(w[1], w[2], w.Length > 3 ? w[3] : null); break;
+                    case "send": Send(w[1], w[2], w.Length > 3 ? w[3] : ""); break;
                     case "enter": case "exit": case "hit": Touch(w[0], w[1]); break;
                     case "load": Load(w[1]); before = Show(before); Engine.RunFrames(1 / 60f); break;
                     default: Console.WriteLine("not a command: " + line); break;
