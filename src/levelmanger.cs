@@ -29,13 +29,12 @@ public class levelmanger : MonoBehaviour {
 
 	}
 	/// <summary>
-	/// A zero-second wait still yields, so the hint text is hidden on the next frame and not within
-	/// the call that set it. Every level branch sets cubetext.text and then starts this coroutine
-	/// straight away, so each hint is shown for about one frame.
+	/// Every level branch sets cubetext.text and then starts this coroutine straight away, so each
+	/// hint is shown for four seconds, as long as a hint picked up on the way.
 	/// </summary>
 	IEnumerator waitfor1()
 	{
-		yield return new WaitForSeconds (0f);
+		yield return new WaitForSeconds (4f);
 		cubetext.enabled = false;
 
 	}

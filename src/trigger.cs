@@ -67,13 +67,13 @@ public class trigger : MonoBehaviour
     }
 
     /// <summary>
-    /// Each "hit" contact starts its own Waitfor1, so two hits give two fail sequences.
+    /// Only the first "hit" contact starts Waitfor1, so a car that bounces fails once.
     /// </summary>
     void OnCollisionEnter(Collision col)
     {
-        if (col.gameObject.tag == "hit")
+        if (col.gameObject.tag == "hit" && chek == 2)
         {
-            // Counts down from 2 but is never read.
+            // Counts down from 2, so later hits pass by.
             chek--;
             crashh.Play();
             crash.SetActive(true);

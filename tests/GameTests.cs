@@ -253,16 +253,16 @@ public class GameTests
         Assert.True(On("bluebus"));
         Assert.False(On("yellowbus"));
         Assert.False(On("redbus"));
-        Engine.RunFrames(1 / 60f);
-        Assert.False(Get<Text>("cubetext").enabled);
         Engine.RunFrames(1.95f);
         Assert.False(On("cam2"));
         Engine.RunFrames(0.05f);
         Assert.True(On("cam2"));
         Assert.False(On("cam1"));
         Assert.False(On("control"));
+        Assert.True(Get<Text>("cubetext").enabled);
         Engine.RunFrames(2);
         Assert.True(On("control"));
+        Assert.False(Get<Text>("cubetext").enabled);
     }
 
     [Fact]
