@@ -79,10 +79,8 @@ public class AndroidTool : MonoBehaviour
     }
     private void Ad1Func(AndroidToolEnum i = AndroidToolEnum.None)
     {
-        int Int2 = 0;
-        Int2 = (int)i;
         Debug.Log(string.Format("视频广告{0}", i));
-        jo.Call(gameVideo1, Int2.ToString());
+        jo.Call(gameVideo1, ((int)i).ToString());
     }
 
     public void Ad2Func()
