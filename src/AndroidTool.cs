@@ -166,9 +166,9 @@ public class AndroidTool : MonoBehaviour
         jo.Call(Version);
     }
 
-    public void SetVersion(string _A)
+    public void SetVersion(string version)
     {
-        PlayerPrefs.SetString("VersionNum", _A);
+        PlayerPrefs.SetString("VersionNum", version);
     }
 
     public string GetVersion()
