@@ -33,14 +33,14 @@ public class AndroidTool : MonoBehaviour
     }
 
     static string objName = "AndroidObj";
-    static string gameVideo1 = "GameVideo1";
-    static string gameVideo2 = "ChaPing";
-    static string gameVideo3 = "BtnChaPing";
-    static string gameVideo4 = "KeFu";
-    static string gameVideo5 = "MoreGame";
-    static string gameVideo6 = "U3DToAndroidExit";
-    static string gameVideo7 = "TimerAD";
-    static string gameVideo8 = "DeleteAllAD";
+    static string videoAd = "GameVideo1";
+    static string interstitialAd = "ChaPing";
+    static string buttonInterstitialAd = "BtnChaPing";
+    static string customerService = "KeFu";
+    static string moreGames = "MoreGame";
+    static string exitAd = "U3DToAndroidExit";
+    static string timerAd = "TimerAD";
+    static string deleteAllAds = "DeleteAllAD";
     static string Version = "Version";
     static string YinSi = "YinSi";
     static string Quit = "Quit";
@@ -80,31 +80,31 @@ public class AndroidTool : MonoBehaviour
     private void Ad1Func(AndroidToolEnum i = AndroidToolEnum.None)
     {
         Debug.Log(string.Format("视频广告{0}", i));
-        jo.Call(gameVideo1, ((int)i).ToString());
+        jo.Call(videoAd, ((int)i).ToString());
     }
 
     public void Ad2Func()
     {
         Debug.Log(string.Format("插屏广告"));
-        jo.Call(gameVideo2);
+        jo.Call(interstitialAd);
     }
 
     public void Ad3Func()
     {
         Debug.Log(string.Format("按钮插屏广告"));
-        jo.Call(gameVideo3);
+        jo.Call(buttonInterstitialAd);
     }
 
     public void KeFu()
     {
         Debug.Log("联系客服");
-        jo.Call(gameVideo4);
+        jo.Call(customerService);
     }
 
     public void MoreGame()
     {
         Debug.Log("更多精彩");
-        jo.Call(gameVideo5);
+        jo.Call(moreGames);
     }
 
     public void QuitGame()
@@ -122,19 +122,19 @@ public class AndroidTool : MonoBehaviour
     public void ExitCallBack()
     {
         Debug.Log(string.Format("退出广告"));
-        jo.Call(gameVideo6);
+        jo.Call(exitAd);
     }
 
     public void TimerAD()
     {
         Debug.Log(string.Format("计时广告"));
-        jo.Call(gameVideo7);
+        jo.Call(timerAd);
     }
 
     public void DeleteAllAD()
     {
         Debug.Log(string.Format("删除广告"));
-        jo.Call(gameVideo8);
+        jo.Call(deleteAllAds);
     }
 
     /// <summary>
